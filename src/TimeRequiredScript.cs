@@ -36,9 +36,7 @@ public class TimeRequiredScript : MonoBehaviour
 			}
 			if(time2 >= 0  && !islevelfailed)
 			{
-			// The cast truncates toward zero, so time2 goes negative only once time reaches -1,
-			// e.g. -0.9 gives 0.
-			time2 = (int)time;
+			time2 = (int)System.Math.Floor(time);
 			timerLabel.text = string.Format("{0:0}:{1:00}", minutes, seconds);
 			}
 			if(time2 <0  && !islevelfailed &&ads)

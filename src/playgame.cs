@@ -6,8 +6,9 @@ public class playgame : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{
-		// Restores speed, since a paused or failed level leaves timeScale at 0 or 0.01.
+		// Restores speed and sound, since a paused or failed level leaves timeScale at 0 or 0.01 and audio paused.
 		Time.timeScale =1f;
+		AudioListener.pause=false;
 		
 	}
 	

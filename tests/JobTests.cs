@@ -82,7 +82,7 @@ public class JobTests
 		Run("65");
 		Load("mainmenu");
 		Run("0.1");
-		Assert.Equal(1, Time.timeScale);
+		Assert.Equal((1f, false), (Time.timeScale, AudioListener.pause));
 		Run("playgame.OnMouseDown");
 		Assert.Equal("Level_selection", Application.loadedLevelName);
 		Appodeal.log = "";

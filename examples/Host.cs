@@ -28,7 +28,7 @@ public static class Host
 		new Pause { pausemenu = objects[5] };
 		new resume { pausemenu = objects[5], levelname = "level" + (int.Parse(scene.Substring(5)) + 1) };
 		new restartlevel();
-		new backtomain { exitGUI = objects[6], pausemenu = objects[5] };
+		new backtomain { exitGUI = objects[6] };
 	}
 
 	// A number plays that many seconds; Script.method clicks that script's method.

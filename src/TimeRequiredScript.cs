@@ -11,7 +11,7 @@ public class TimeRequiredScript : MonoBehaviour
 	public float time;
 	private int minutes;
 	private int seconds;
-	private int time2;
+	private int secondsLeft;
 	public bool ads = true;
 	public GameObject Dialogue;
 	public GameObject levelfailedtext;
@@ -31,15 +31,15 @@ public class TimeRequiredScript : MonoBehaviour
 			if(!islevelfailed)
 			{
 			time -= Time.deltaTime;
-			minutes = time2 / 60;
-			seconds = time2 % 60;
+			minutes = secondsLeft / 60;
+			seconds = secondsLeft % 60;
 			}
-			if(time2 >= 0  && !islevelfailed)
+			if(secondsLeft >= 0  && !islevelfailed)
 			{
-			time2 = (int)System.Math.Floor(time);
+			secondsLeft = (int)System.Math.Floor(time);
 			timerLabel.text = string.Format("{0:0}:{1:00}", minutes, seconds);
 			}
-			if(time2 <0  && !islevelfailed &&ads)
+			if(secondsLeft <0  && !islevelfailed &&ads)
 			{
 			islevelfailed=true;
 			AdsScript.RemoveTopLeftBanner();
